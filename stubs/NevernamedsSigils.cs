@@ -12,7 +12,7 @@ namespace NevernamedsSigils
     {
         /// <summary>
         /// Builds a card from its arguments, registers it with CardManager.Add and returns it. The
-        /// slots that no caller of PixelPort's fills with a value are taken and kept nowhere.
+        /// numbered slots, whose meaning no caller here shows, are taken and kept nowhere.
         /// </summary>
         public static CardInfo NewCard(string name, string displayName, int attack, int health, List<CardMetaCategory> metaCategories, CardTemple temple, string description, int blood, int bones, int energy,
             List<GemType> gemsCost = null, List<Ability> abilities = null, List<SpecialTriggeredAbility> specialAbilities = null, object slot13 = null, Texture2D artwork = null,
