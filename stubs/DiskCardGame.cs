@@ -31,7 +31,7 @@ namespace DiskCardGame
         public Dictionary<string, string> extendedProperties = new Dictionary<string, string>();
     }
 
-    public enum CardMetaCategory { ChoiceNode, TraderOffer, Part3Random, Rare, GBCPack, GBCPlayable, AscensionUnlock }
+    public enum CardMetaCategory { ChoiceNode, TraderOffer, Rare, GBCPack, GBCPlayable, AscensionUnlock, Part3Random }
 
     public enum CardTemple { Nature, Undead, Tech, Wizard }
 

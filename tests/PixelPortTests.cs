@@ -48,7 +48,7 @@ public class PixelPortTests
     {
         CardInfo child = Card("PixelPort Child13");
         Assert.Equal(("Child 13", 0, 1, 1, 0, 0), (child.displayedName, child.baseAttack, child.baseHealth, child.cost, child.bonesCost, child.energyCost));
-        Assert.Equal(new[] { CardMetaCategory.GBCPack, CardMetaCategory.GBCPlayable, CardMetaCategory.Rare }, child.metaCategories);
+        Assert.Equal(new[] { CardMetaCategory.GBCPlayable, CardMetaCategory.AscensionUnlock, CardMetaCategory.GBCPack }, child.metaCategories);
         Assert.Equal(new[] { BloodBorn.ability }, child.abilities);
         Assert.Equal("PixelPort Child13Awakened", child.GetExtendedProperty("BloodBornTransformation"));
         Assert.Equal(1, child.pixelPortrait.width);
@@ -64,9 +64,9 @@ public class PixelPortTests
         Assert.Equal(new[] { CustomAppearances.PixelStaticCardAppearance }, glitch.appearanceBehaviour);
         Assert.Equal("TRUE", glitch.GetExtendedProperty("ExcludeFromFairHand"));
 
-        // Rare cards get the rare background from SetRareBeastAct2Only; four rare stages carry it by hand.
+        // Pack cards get the rare background from SetRareBeastAct2Only; four rare stages carry it by hand.
         List<CardInfo> rareLooking = NewCards(CardTemple.Nature).Where(card => card.appearanceBehaviour.Contains(CustomAppearances.PixelRareBackground)).ToList();
-        Assert.All(NewCards(CardTemple.Nature).Where(card => card.metaCategories.Contains(CardMetaCategory.Rare)), card => Assert.Contains(card, rareLooking));
+        Assert.All(NewCards(CardTemple.Nature).Where(card => card.metaCategories.Contains(CardMetaCategory.GBCPack)), card => Assert.Contains(card, rareLooking));
         Assert.Equal(16 + 4, rareLooking.Count);
     }
 
