@@ -18,12 +18,12 @@ namespace PixelPort
         {
             string cardName = "PixelPort Tamara";
             string cardDisplayName = "Tamara";
-            int cardCost = 2; 
-            int cardAttack = 3;
+            int cardAttack = 2; 
+            int cardHealth = 3;
             var cardCategory = new List<CardMetaCategory>() { CardMetaCategory.GBCPlayable, CardMetaCategory.Part3Random };//list of places where your card can appear.
             var cardTempleType = CardTemple.Wizard;//the temple the card appears in.
-            var cardBloodCost = "";
-            var cardHealth = 0;
+            var cardDescription = "";
+            var cardBloodCost = 0;
             var cardBoneCost = 0;
             var cardEnergyCost = 0;
             var cardGems = new List<GemType>() { GemType.Green, GemType.Orange };//Gem costs, expressed as a list of gems it has.
@@ -39,12 +39,12 @@ namespace PixelPort
             CardSetupUtility.NewCard(
                 cardName,
                 cardDisplayName,
-                cardCost,
                 cardAttack,
+                cardHealth,
                 cardCategory,
                 cardTempleType,
+                cardDescription,
                 cardBloodCost,
-                cardHealth,
                 cardBoneCost,
                 cardEnergyCost,
                 cardGems,
